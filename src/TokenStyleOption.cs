@@ -13,7 +13,7 @@ namespace Match3
 	{
 		[Tooltip("Parent for the preview icons. Give it a Horizontal Layout Group so they line up in a row.")]
 		[SerializeField]
-		RectTransform previewRow;
+		private RectTransform previewRow;
 
 		[Tooltip("Size of each preview icon, in canvas pixels.")]
 		[SerializeField]
